@@ -57,11 +57,12 @@ public class Keyboard : MonoBehaviour {
 
     private void Update()
     {
-        // Checked every frame, so the panel and save repeat while the word matches.
+        // Checked every frame; the saved level is only ever raised.
         if (word == answer)
         {
             LvlCompletedUI.SetActive(true);
-            PlayerPrefs.SetInt("levelReached", levelToUnlock);
+            if (levelToUnlock > PlayerPrefs.GetInt("levelReached"))
+                PlayerPrefs.SetInt("levelReached", levelToUnlock);
         }
     }
     public void LevelCleared()

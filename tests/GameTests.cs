@@ -85,6 +85,9 @@ public class GameTests
 		Host.Call(keyboard, "Update");
 		Assert.True(keyboard.LvlCompletedUI.activeSelf);
 		Assert.Equal(2, PlayerPrefs.GetInt("levelReached"));
+		keyboard.levelToUnlock = 1;
+		Host.Call(keyboard, "Update");
+		Assert.Equal(2, PlayerPrefs.GetInt("levelReached"));
 		SceneManager.LoadScene(1);
 		keyboard.LevelCleared();
 		Assert.Equal(2, SceneManager.GetActiveScene().buildIndex);
