@@ -3,11 +3,17 @@ using GoogleMobileAds.Api;
 
 
 public class BannerAd : MonoBehaviour {
+	BannerView bannerView;
 	// Use this for initialization
 
 	void Start ()
 	{
 		showBannerAd ();
+	}
+
+	void OnDestroy ()
+	{
+		bannerView.Destroy ();
 	}
 
 	private void showBannerAd()
@@ -18,7 +24,7 @@ public class BannerAd : MonoBehaviour {
 		AdRequest adRequest = new AdRequest.Builder ().Build ();
 
 		// SmartBanner fits the ad to the screen width, docked at the top.
-		BannerView bannerView = new BannerView (iD, AdSize.SmartBanner, AdPosition.Top);
+		bannerView = new BannerView (iD, AdSize.SmartBanner, AdPosition.Top);
 
 		bannerView.LoadAd (adRequest);
 	}

@@ -11,6 +11,7 @@ namespace GoogleMobileAds.Api
 		string shown;
 		public BannerView(string adUnitId, AdSize size, AdPosition position) { shown = "banner " + adUnitId + " at the " + position; }
 		public void LoadAd(AdRequest request) { Console.WriteLine(shown); }
+		public void Destroy() { }
 	}
 	public class InterstitialAd
 	{

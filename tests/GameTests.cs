@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// One class, so that the tests share the engine's static state one at a time.
 public class GameTests
 {
 	Keyboard keyboard = Host.NewKeyboard("CAT");
