@@ -13,8 +13,6 @@ public class Keyboard : MonoBehaviour {
     public int levelToUnlock = 2;
     string word;
     public string answer;
-    string alpha;
-    string alpha2;
     public Text myName;
     
    
@@ -29,11 +27,9 @@ public class Keyboard : MonoBehaviour {
             return;
         }
         wordIndex++;
-        char[] alpha = alphabet.ToCharArray();
         // Only the first character of the key's string is used.
-        nameChar[wordIndex] = alpha[0];
-        this.alpha = nameChar[wordIndex].ToString();  
-        word += this.alpha;
+        nameChar[wordIndex] = alphabet[0];
+        word += nameChar[wordIndex];
         myName.text = word;
         KeyPad.Play();
         
@@ -43,13 +39,12 @@ public class Keyboard : MonoBehaviour {
         if(wordIndex >= 0)
         {
             wordIndex--;
-            alpha2 = null;
+            word = null;
             // Rebuilds the word from the remaining slots; erasing the last letter leaves it null.
             for(int i = 0; i < wordIndex + 1; i++)
             {
-                alpha2 += nameChar[i].ToString();
+                word += nameChar[i];
             }
-            word = alpha2;
             myName.text = word;
             BackSpace.Play();
         }
