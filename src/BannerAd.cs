@@ -19,12 +19,12 @@ public class BannerAd : MonoBehaviour {
 	private void showBannerAd()
 	{
 
-		 string iD= "YOUR_BANNER_AD_UNIT_ID";
+		 string adUnitId= "YOUR_BANNER_AD_UNIT_ID";
 
 		AdRequest adRequest = new AdRequest.Builder ().Build ();
 
 		// SmartBanner fits the ad to the screen width, docked at the top.
-		bannerView = new BannerView (iD, AdSize.SmartBanner, AdPosition.Top);
+		bannerView = new BannerView (adUnitId, AdSize.SmartBanner, AdPosition.Top);
 
 		bannerView.LoadAd (adRequest);
 	}
